@@ -7,6 +7,9 @@ using GTA.Math;
 
 public partial class FightNukeTownZombies : Script
 {
+    private int EnemyRelationShipGroup;
+    private Ped HostilePed;
+
     public FightNukeTownZombies()
     {
         // Peds placed in this relationship group treat the player as an enemy, so the spawned ped
