@@ -48,6 +48,7 @@ public partial class FightNukeTownZombies : Script
 
             string PedModel = "mp_m_freemode_01";
             Ped NewPed = World.CreatePed(PedModel, Offset);
+            HostilePed = NewPed;
 
             NewPed.Weapons.Give(WeaponHash.SMG, 1, true, true);
 
