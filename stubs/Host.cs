@@ -1,4 +1,4 @@
-// Stand-in for the game's script host, on an in-memory world, and its start.
+// Stand-in for the game's script host and its start.
 global using Vector3 = System.Numerics.Vector3;
 using System;
 using System.Collections.Generic;
