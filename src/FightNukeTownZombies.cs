@@ -40,11 +40,11 @@ public partial class FightNukeTownZombies : Script
     {
         if (e.KeyCode == Keys.U)
         {
-            Ped ThePed = Game.Player.Character;
+            Ped PlayerPed = Game.Player.Character;
 
             // Spawns 26 units ahead along the facing direction, so the enemy appears in front
             // rather than on top of the player.
-            Vector3 Offset = ThePed.Position + ThePed.ForwardVector * 26f;
+            Vector3 Offset = PlayerPed.Position + PlayerPed.ForwardVector * 26f;
 
             string PedModel = "mp_m_freemode_01";
             Ped NewPed = World.CreatePed(PedModel, Offset);
